@@ -15,6 +15,7 @@ namespace WebApi_Core
     public class Employees
     {
         public static string API = "http://localhost:49794/";
+        public static string EmployeesAPI = "https://sandbox.example/data/";
 
         /// <summary>
         /// A non-success status code returns null instead of throwing, so callers receive null
@@ -40,7 +41,7 @@ namespace WebApi_Core
 
         public static DataSet GetJsonEmployees(int id)
         {
-            var url = "https://sandbox.example/data/" + id;
+            var url = EmployeesAPI + id;
             // Result blocks the calling thread until the request finishes.
             string EmployeeResult = GetJSONData(url).Result;
             var dt = CreateDataTableFromJSON("Employee", EmployeeResult);
