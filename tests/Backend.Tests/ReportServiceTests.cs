@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
+using System.Threading.Tasks;
 using System.Xml;
 using WebApi_Core;
 using Xunit;
@@ -15,7 +16,7 @@ namespace Backend.Tests
         static string Text(object value) => Convert.ToString(value, CultureInfo.InvariantCulture);
 
         [Fact]
-        public void TheServiceAnswersWithTheInvoiceOfDataJson()
+        public async Task TheServiceAnswersWithTheInvoiceOfDataJson()
         {
             var root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(root.FullName, "Backend.slnx")))
@@ -28,7 +29,7 @@ namespace Backend.Tests
             using (var client = new HttpClient())
             {
                 host.Start();
-                answer = client.GetStringAsync("http://127.0.0.1:5087/api/report/Reports/invoice").Result;
+                answer = await client.GetStringAsync("http://127.0.0.1:5087/api/report/Reports/invoice");
             }
 
             foreach (var value in data.Tables[0].Rows[0].ItemArray)
