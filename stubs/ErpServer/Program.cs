@@ -19,7 +19,7 @@ namespace ErpServer
             Thread.Sleep(Timeout.Infinite);
         }
 
-        public static HttpListener Start(string prefix)
+        public static void Start(string prefix)
         {
             var listener = new HttpListener();
             listener.Prefixes.Add(prefix);
@@ -29,7 +29,6 @@ namespace ErpServer
                 while (listener.IsListening)
                     Answer(listener.GetContext());
             }) { IsBackground = true }.Start();
-            return listener;
         }
 
         static void Answer(HttpListenerContext context)

@@ -12,7 +12,7 @@ namespace Backend.Tests
         static string Run(string tool, string arguments)
         {
             using (var process = Process.Start(new ProcessStartInfo(tool, arguments)
-                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
+                { UseShellExecute = false, RedirectStandardOutput = true }))
             {
                 var output = process.StandardOutput.ReadToEnd();
                 process.WaitForExit();
