@@ -39,8 +39,8 @@ public class PrintingExample
             count++;
         }
         // A non-null line means the loop stopped because the page was full, not because the file
-        // ended, so another PrintPage event is requested.
-        if (line != null)
+        // ended, so another PrintPage event is requested while the reader still holds lines.
+        if (line != null && streamToPrint.Peek() >= 0)
             ev.HasMorePages = true;
         else
             ev.HasMorePages = false;
@@ -70,6 +70,7 @@ public class PrintingExample
         }
         catch (Exception ex)
         {
+            throw;
         }
     }
 }

@@ -44,6 +44,9 @@ namespace WebApi_Core
             var url = EmployeesAPI + id;
             // Result blocks the calling thread until the request finishes.
             string EmployeeResult = GetJSONData(url).Result;
+            // An error answer gives back null rather than throwing.
+            if (EmployeeResult == null)
+                return null;
             var dt = CreateDataTableFromJSON("Employee", EmployeeResult);
             return dt;
         } // End of GetJsonEmployees
@@ -123,6 +126,9 @@ namespace WebApi_Core
             // The query string is built in this fixed order from the rptModel fields.
             var url = API + "api/" + rptModel.area + "/" + rptModel.pagename + "/RptGetByID?token=" + rptModel.token + "&userid=" + rptModel.userid + "&id=" + rptModel.id + "&seriesid=" + rptModel.seriesid;
             string data = GetJSONData(url).Result;
+            // An error answer gives back null rather than throwing.
+            if (data == null)
+                return null;
             DataSet dt = JsonConvert.DeserializeObject<DataSet>(data);
             return dt;
         }

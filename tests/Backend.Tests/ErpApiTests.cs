@@ -18,7 +18,7 @@ namespace Backend.Tests
         public ErpApiTests(ErpServerFixture server) { }
 
         [Fact]
-        public void GetJsonEmployeesGivesARowPerEmployeeOfThatId()
+        public void GetJsonEmployeesGivesARowPerEmployeeOfThatIdAndNullForAnUnknownId()
         {
             var data = Employees.GetJsonEmployees(7);
 
@@ -27,10 +27,11 @@ namespace Backend.Tests
             Assert.Equal(2, table.Rows.Count);
             Assert.Equal("Rohan", table.Rows[1]["FirstName"]);
             Assert.Equal("Mehta", table.Rows[1]["LastName"]);
+            Assert.Null(Employees.GetJsonEmployees(99));
         }
 
         [Fact]
-        public void GetDataGivesTheTablesHeldForThatId()
+        public void GetDataGivesTheTablesHeldForThatIdAndNullForAnUnknownId()
         {
             var data = Employees.GetData(new ReportParam
             {
@@ -39,6 +40,7 @@ namespace Backend.Tests
 
             Assert.Equal("Sharma Traders", data.Tables["Trans"].Rows[0]["Party"]);
             Assert.Equal("Sunflower Oil 1L", data.Tables["TransDetail"].Rows[1]["ProdName"]);
+            Assert.Null(Employees.GetData(new ReportParam { token = "t0k", userid = 3, seriesid = 1, id = 99, area = "Sales", pagename = "SalesInvoice" }));
         }
 
         [Fact]

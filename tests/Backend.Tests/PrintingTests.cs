@@ -47,5 +47,11 @@ namespace Backend.Tests
             Assert.Contains(lines.First(), text);
             Assert.Contains(lines.Last(), text);
         }
+
+        [Fact]
+        public void PrintingAMissingFileThrows()
+        {
+            Assert.Throws<FileNotFoundException>(() => new PrintingExample(Path.Combine(Path.GetTempPath(), "no-such-file.txt")));
+        }
     }
 }
