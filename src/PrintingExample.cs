@@ -49,28 +49,21 @@ public class PrintingExample
     public void Printing(string fp)
     {
         filePath = fp;
+        // The reader must stay open until Print returns, because every PrintPage handler reads
+        // from it.
+        streamToPrint = new StreamReader (filePath);
         try
         {
-            // The reader must stay open until Print returns, because every PrintPage handler reads
-            // from it.
-            streamToPrint = new StreamReader (filePath);
-            try
-            {
-                printFont = new Font ("Arial", 10);
-                PrintDocument pd = new PrintDocument ();
-                pd.PrintPage += new PrintPageEventHandler (pd_PrintPage);
-                pd.Print ();
-            }
-            finally
-            {
-                // Print raises all PrintPage events before it returns, so closing the reader here
-                // comes after the last page.
-                streamToPrint.Close ();
-            }
+            printFont = new Font ("Arial", 10);
+            PrintDocument pd = new PrintDocument ();
+            pd.PrintPage += new PrintPageEventHandler (pd_PrintPage);
+            pd.Print ();
         }
-        catch (Exception ex)
+        finally
         {
-            throw;
+            // Print raises all PrintPage events before it returns, so closing the reader here
+            // comes after the last page.
+            streamToPrint.Close ();
         }
     }
 }
