@@ -29,8 +29,7 @@ namespace WebApi_Core
                 HttpResponseMessage response = await client.GetAsync(url);
                 if (response.IsSuccessStatusCode)
                 {
-                    string stringData = await response.Content.ReadAsStringAsync();
-                    return stringData;
+                    return await response.Content.ReadAsStringAsync();
                 }
                 else
                 {
@@ -47,8 +46,7 @@ namespace WebApi_Core
             // An error answer gives back null rather than throwing.
             if (EmployeeResult == null)
                 return null;
-            var dt = CreateDataTableFromJSON("Employee", EmployeeResult);
-            return dt;
+            return CreateDataTableFromJSON("Employee", EmployeeResult);
         } // End of GetJsonEmployees
 
         public static DataSet CreateDataTableFromJSON(String name, String jsonObject)
@@ -89,17 +87,17 @@ namespace WebApi_Core
 
         public static XmlDocument GetReport(string ReportPath)
         {
-            var jsonString = "";
+            var xmlString = "";
             // If the file is missing, the string stays empty and LoadXml throws an XmlException.
             if (File.Exists(ReportPath))
             {
                 using (StreamReader streamReader = new StreamReader(ReportPath))
                 {
-                    jsonString = streamReader.ReadToEnd();
+                    xmlString = streamReader.ReadToEnd();
                 }
             }
             XmlDocument xmlReport = new XmlDocument();
-            xmlReport.LoadXml(jsonString);
+            xmlReport.LoadXml(xmlString);
             return xmlReport;
         }
 
@@ -117,10 +115,9 @@ namespace WebApi_Core
             }
             // Each top-level JSON property becomes a table, holding an array of row objects. The
             // tables keep their order, and index positions rely on that order.
-            DataSet dt = JsonConvert.DeserializeObject<DataSet>(jsonString);
-            return dt;
+            return JsonConvert.DeserializeObject<DataSet>(jsonString);
         }
-        public static DataSet GetData(WebApi_Core.Model.ReportParam rptModel)
+        public static DataSet GetData(ReportParam rptModel)
         {
 
             // The query string is built in this fixed order from the rptModel fields.
@@ -129,8 +126,7 @@ namespace WebApi_Core
             // An error answer gives back null rather than throwing.
             if (data == null)
                 return null;
-            DataSet dt = JsonConvert.DeserializeObject<DataSet>(data);
-            return dt;
+            return JsonConvert.DeserializeObject<DataSet>(data);
         }
 
         public static XmlDocument GetReportformat(string Token, long UserId, string FormatName, string Alias)
