@@ -41,7 +41,6 @@ namespace WebApi_Core
         {
             C1FlexReport rpt = new C1FlexReport();
 
-            C1FlexReport rptDynamicDetail = new C1FlexReport();
             C1.Win.FlexReport.DataSource dsMS = new C1.Win.FlexReport.DataSource();
             C1.Win.FlexReport.DataSource dsDT = new C1.Win.FlexReport.DataSource();
             DataSet ds = Employees.GetDataFromJson(ReportPath);
